@@ -75,7 +75,7 @@ namespace ScrollTextBlock
 
         private void XUpBtn_Click(object sender, RoutedEventArgs e)
         {
-            ((xPanel.Children[0] as NoticeItem)).xNoticeText.Text = "하이";
+            (xPanel.Children[0] as NoticeItem).xNoticeText.Text = "하이";
         }
 
         private void XDownBtn_Click(object sender, RoutedEventArgs e)
@@ -86,8 +86,8 @@ namespace ScrollTextBlock
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    NoticeItem ni = new NoticeItem((i.ToString() + "번째"));
-                    (xPanel.Children as UIElementCollection).Add(ni);
+                    NoticeItem ni = new NoticeItem(i.ToString() + "번째");
+                    xPanel.Children.Add(ni);
                 }
                 addPosi -= 210;
             }
