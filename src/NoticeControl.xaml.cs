@@ -13,7 +13,7 @@ namespace ScrollTextBlock
     /// </summary>
     public partial class NoticeControl : UserControl
     {
-        int _scrollX = 0;
+        int _scrollY = 0;
         bool isUp = false;
 
         DispatcherTimer dt;
@@ -82,7 +82,7 @@ namespace ScrollTextBlock
         {
             // Only an exact match adds items, so the offset must stay a multiple of 70 reached in
             // steps.
-            if (_scrollX == addPosi)
+            if (_scrollY == addPosi)
             {
                 for (int i = 0; i < 4; i++)
                 {
@@ -97,8 +97,8 @@ namespace ScrollTextBlock
 
             // 트랜스폼 애니메이션 설정
             DoubleAnimation animation = new DoubleAnimation();
-            animation.From = _scrollX; // 시작 위치
-            animation.To = _scrollX - 70; // 도착 위치
+            animation.From = _scrollY; // 시작 위치
+            animation.To = _scrollY - 70; // 도착 위치
             animation.Duration = new Duration(TimeSpan.FromSeconds(1)); // 몇 초간?
 
             story.Children.Add(animation);
@@ -110,7 +110,7 @@ namespace ScrollTextBlock
             story.Begin();
             // Updated right after Begin, so a second click during the one-second animation starts
             // from the already advanced target.
-            _scrollX -= 70;
+            _scrollY -= 70;
         }
     }
 }
